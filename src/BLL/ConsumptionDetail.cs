@@ -2,9 +2,6 @@ using System;
 using System.Data;
 using System.Text;
 using System.Data.OleDb;
-using School.DAL;
-using School.COM;
-using School.Model;
 using System;
 using System.Data.SqlClient;
 

@@ -1,5 +1,4 @@
 using System;
-using School.DAL;
 using System.Data;
 using System.Text;
 using System.Data.OleDb;

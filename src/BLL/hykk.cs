@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Text;
 using System.Data.OleDb;
-using School.DBUtility;//Please add references
 namespace School.BLL
 {
 	/// <summary>
