@@ -476,7 +476,7 @@ namespace School
                     this.txtCpxm_dw.Items.Add(text2);
                     text2 = reader.ReadLine();
                 }
-                if (this.txtCpxm_dw.Items.Count > 0)
+                if ((this.txtCpxm_dw.Items.Count > 0) && this.txtCpxm_bm.Enabled)
                 {
                     this.txtCpxm_dw.SelectedIndex = 0;
                 }
