@@ -124,6 +124,10 @@ namespace School.Tests
             Type(form, "txtCpxm_zdzk", "1");
             Type(form, "textBox2", "0");
             Assert.Equal("最低折扣不是数字！", Ui.Answering(() => { Type(form, "txtCpxm_zdzk", "-1"); Save(form); }).Single());
+            Type(form, "txtCpxm_zdzk", "1");
+            Ui.Find<CheckBox>(form, "checkBox1").Checked = true;
+            Type(form, "txtCpxm_sl", "很多");
+            Assert.Equal("数据格式错误", Ui.Answering(() => Save(form)).Single());
             Assert.Equal(0, TestDb.Rows("select * from Cpxm").Rows.Count);
             form.Close();
         }

@@ -31,10 +31,8 @@ namespace School.Tests
 
             ProductItem back = new ProductItem();
             back.GetModel("SP001");
-            foreach (var p in typeof(ProductItem).GetProperties())
-            {
-                Assert.Equal(p.GetValue(item), p.GetValue(back));
-            }
+            TestDb.SameProperties(item, back);
+            Assert.ThrowsAny<Exception>(() => back.GetList("Cpxm_none=1"));
         }
     }
 }

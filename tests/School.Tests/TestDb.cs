@@ -19,6 +19,18 @@ namespace School.Tests
             return folder;
         }
 
+        // Every property of each read-back object equals that of the one that was written.
+        public static void SameProperties(object written, params object[] readBack)
+        {
+            foreach (object back in readBack)
+            {
+                foreach (var p in written.GetType().GetProperties())
+                {
+                    Assert.Equal(p.GetValue(written), p.GetValue(back));
+                }
+            }
+        }
+
         public static DataTable Rows(string sql)
         {
             return DbHelperSQL.Query(sql).Tables[0];
