@@ -25,13 +25,13 @@ namespace School
             }
             else
             {
-                if (args.Length > 0 && args[0] == "切换皮肤")
-                {
-                    Skin.ChangeSkin();
-                }
                 form = new 商品信息管理();
             }
             softkey.locksoft(form);
+            if (args.Length > 0 && args[0] == "切换皮肤")
+            {
+                Skin.ChangeSkin();
+            }
             Application.Run(form);
         }
 

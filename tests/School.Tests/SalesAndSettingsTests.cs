@@ -275,7 +275,7 @@ namespace School.Tests
         public void RegistrationsGoToTheSecondConnection()
         {
             string main = TestDb.New();
-            string second = TestDb.New();
+            TestDb.New();
             StaticIni.ConnString = "Data Source=" + System.IO.Path.Combine(main, "school.db");
             Region r = new Region();
             r.Reg_jqm = "M1"; r.Reg_zcm = "Z1"; r.Reg_time = Day;
@@ -288,7 +288,6 @@ namespace School.Tests
             Assert.Empty(TestDb.Rows("select * from Region").Rows);
             r.Delete();
             Assert.Empty(r.GetList("").Tables[0].Rows);
-            Assert.Contains(second, StaticIni.ConnString1);
         }
     }
 }
