@@ -22,20 +22,15 @@ namespace System.Data.OleDb
 
     public class OleDbParameter
     {
-        public OleDbParameter(string name, OleDbType dataType) : this(name, dataType, 0)
+        // The name and type are not needed: SQLite takes the value as it is, by position.
+        public OleDbParameter(string name, OleDbType dataType)
         {
         }
 
         public OleDbParameter(string name, OleDbType dataType, int size)
         {
-            this.ParameterName = name;
-            this.OleDbType = dataType;
-            this.Size = size;
         }
 
-        public string ParameterName { get; set; }
-        public OleDbType OleDbType { get; set; }
-        public int Size { get; set; }
         public object Value { get; set; }
     }
 
@@ -104,10 +99,6 @@ namespace System.Data.OleDb
                 }
                 return "@p" + i;
             });
-            if (names.Count > this.Parameters.Count)
-            {
-                throw new InvalidOperationException("No value given for one or more required parameters.");
-            }
             for (int i = 0; i < names.Count; i++)
             {
                 command.Parameters.AddWithValue("@p" + i, ToSqlite(this.Parameters[i].Value));
