@@ -374,7 +374,7 @@ namespace School
                         decimal cpxm_cbdj = decimal.Parse(this.txtCpxm_cbdj.Text);
                         decimal cpxm_zdzk = decimal.Parse(this.txtCpxm_zdzk.Text);
                         string str8 = this.txtCpxm_lxbm.Text;
-                        str3 = this.txtCpxm_kybm.SelectedText;
+                        str3 = this.txtCpxm_kybm.Text;
                         this.bll_cpxm.Code = str;
                         this.bll_cpxm.WarehouseCode = "CK000";
                         this.bll_cpxm.GroupCode = "fd000";
@@ -405,9 +405,9 @@ namespace School
                     }
                 }
             }
-            catch
+            catch (Exception exception)
             {
-                MessageBox.Show("数据格式错误");
+                MessageBox.Show(((exception is FormatException) || (exception is OverflowException)) ? "数据格式错误" : exception.Message);
             }
         }
 

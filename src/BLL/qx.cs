@@ -89,6 +89,7 @@ namespace School.BLL
 			strSql.Append("id=@id,");
 			strSql.Append("tjbb=@tjbb,");
 			strSql.Append("xtsz=@xtsz");
+			strSql.Append(" where czyid=@czyid ");
 			OleDbParameter[] parameters = {
 					new OleDbParameter("@czyid", OleDbType.VarChar,20),
 					new OleDbParameter("@hygl", OleDbType.VarChar,50),
@@ -114,7 +115,10 @@ namespace School.BLL
 			
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("delete from qx ");
-            OleDbParameter[] parameters = { };
+			strSql.Append(" where czyid=@czyid ");
+            OleDbParameter[] parameters = {
+					new OleDbParameter("@czyid", OleDbType.VarChar,20)};
+			parameters[0].Value = czyid;
 			DbHelperSQL.ExecuteSql(strSql.ToString(),parameters);
 		}
 
@@ -128,8 +132,10 @@ namespace School.BLL
 			StringBuilder strSql=new StringBuilder();
             strSql.Append("select czyid,hygl,hyxf,id,tjbb,xtsz ");
 			strSql.Append(" FROM qx ");
+			strSql.Append(" where czyid=@czyid ");
 			OleDbParameter[] parameters = {
-			};
+					new OleDbParameter("@czyid", OleDbType.VarChar,20)};
+			parameters[0].Value = czyid;
 			DataSet ds = DbHelperSQL.Query(strSql.ToString(),parameters);
 			if(ds.Tables[0].Rows.Count>0)
 			{

@@ -206,14 +206,17 @@ namespace School.Tests
             qx q = new qx();
             q.czyid = "O1"; q.hygl = "1"; q.hyxf = "0"; q.id = 1; q.tjbb = "1"; q.xtsz = "0";
             q.Add();
+            qx other = new qx(); other.czyid = "O2"; other.hygl = "0"; other.id = 2; other.xtsz = "0"; other.Add();
             qx back = new qx();
-            back.GetModel();
+            back.czyid = "O1"; back.GetModel();
             Assert.Equal(new object[] { "O1", "1", "0", 1, "1", "0" }, new object[] { back.czyid, back.hygl, back.hyxf, back.id, back.tjbb, back.xtsz });
+            back.czyid = "O2"; back.GetModel();
+            Assert.Equal(new object[] { "O2", "0", 2 }, new object[] { back.czyid, back.hygl, back.id });
             q.xtsz = "1"; q.Update();
-            Assert.Equal(new[] { "1" }, Column(q.GetList(""), "xtsz"));
+            Assert.Equal(new[] { "1", "0" }, Column(q.GetList(""), "xtsz"));
             Assert.Empty(q.GetList("czyid='O9'").Tables[0].Rows);
             q.Delete();
-            Assert.Empty(q.GetList("").Tables[0].Rows);
+            Assert.Equal(new[] { "O2" }, Column(q.GetList(""), "czyid"));
         }
 
         [Fact]
