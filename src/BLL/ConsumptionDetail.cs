@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Text;
 using System.Data.OleDb;
-using System;
-using System.Data.SqlClient;
 
 namespace School.BLL
 {
@@ -358,8 +356,6 @@ namespace School.BLL
 
             DbHelperSQL.ExecuteSql(strSql.ToString(), parameters);
         }
-
-        //GetList方法
 
         /// <summary>
         /// 获得数据列表
