@@ -49,20 +49,19 @@ namespace School.BLL
             parameterArray[9] = new OleDbParameter("@xf", OleDbType.Decimal);
             parameterArray[10] = new OleDbParameter("@bz", OleDbType.VarChar, 250);
             parameterArray[11] = new OleDbParameter("@cs", OleDbType.Integer, 4);
-            OleDbParameter[] oleDbParameters = parameterArray;
-            oleDbParameters[0].Value = this.id;
-            oleDbParameters[1].Value = this.EndTime;
-            oleDbParameters[2].Value = this.RegistrationTime;
-            oleDbParameters[3].Value = this.CourseTimes;
-            oleDbParameters[4].Value = this.MemberCardNo;
-            oleDbParameters[5].Value = this.CourseId;
-            oleDbParameters[6].Value = this.CourseName;
-            oleDbParameters[7].Value = this.Hours;
-            oleDbParameters[8].Value = this.StartTime;
-            oleDbParameters[9].Value = this.Credits;
-            oleDbParameters[10].Value = this.Remark;
-            oleDbParameters[11].Value = this.RemainingTimes;
-            DbHelperSQL.ExecuteSql(builder.ToString(), oleDbParameters);
+            parameterArray[0].Value = this.id;
+            parameterArray[1].Value = this.EndTime;
+            parameterArray[2].Value = this.RegistrationTime;
+            parameterArray[3].Value = this.CourseTimes;
+            parameterArray[4].Value = this.MemberCardNo;
+            parameterArray[5].Value = this.CourseId;
+            parameterArray[6].Value = this.CourseName;
+            parameterArray[7].Value = this.Hours;
+            parameterArray[8].Value = this.StartTime;
+            parameterArray[9].Value = this.Credits;
+            parameterArray[10].Value = this.Remark;
+            parameterArray[11].Value = this.RemainingTimes;
+            DbHelperSQL.ExecuteSql(builder.ToString(), parameterArray);
         }
 
         public void Delete(string id)
@@ -153,10 +152,9 @@ namespace School.BLL
             builder.Append("cs=@cs");
             builder.Append(" where id=@id ");
             OleDbParameter[] parameterArray = new OleDbParameter[] { new OleDbParameter("@cs", OleDbType.Integer, 4), new OleDbParameter("@id", OleDbType.VarChar, 50) };
-            OleDbParameter[] oleDbParameters = parameterArray;
-            oleDbParameters[0].Value = this.RemainingTimes;
-            oleDbParameters[1].Value = this.id;
-            DbHelperSQL.ExecuteSql(builder.ToString(), oleDbParameters);
+            parameterArray[0].Value = this.RemainingTimes;
+            parameterArray[1].Value = this.id;
+            DbHelperSQL.ExecuteSql(builder.ToString(), parameterArray);
         }
 
         public void UpdateCourse()
@@ -167,11 +165,10 @@ namespace School.BLL
             builder.Append("kcmc=@kcmc");
             builder.Append(" where id=@id ");
             OleDbParameter[] parameterArray = new OleDbParameter[] { new OleDbParameter("@kcid", OleDbType.VarChar, 50), new OleDbParameter("@kcmc", OleDbType.VarChar, 50), new OleDbParameter("@id", OleDbType.VarChar, 50) };
-            OleDbParameter[] oleDbParameters = parameterArray;
-            oleDbParameters[0].Value = this.CourseId;
-            oleDbParameters[1].Value = this.CourseName;
-            oleDbParameters[2].Value = this.id;
-            DbHelperSQL.ExecuteSql(builder.ToString(), oleDbParameters);
+            parameterArray[0].Value = this.CourseId;
+            parameterArray[1].Value = this.CourseName;
+            parameterArray[2].Value = this.id;
+            DbHelperSQL.ExecuteSql(builder.ToString(), parameterArray);
         }
 
         public void DeductTimes()
@@ -181,10 +178,9 @@ namespace School.BLL
             builder.Append("cs=cs-@cs");
             builder.Append(" where id=@id ");
             OleDbParameter[] parameterArray = new OleDbParameter[] { new OleDbParameter("@cs", OleDbType.Integer, 4), new OleDbParameter("@id", OleDbType.VarChar, 50) };
-            OleDbParameter[] oleDbParameters = parameterArray;
-            oleDbParameters[0].Value = this.RemainingTimes;
-            oleDbParameters[1].Value = this.id;
-            DbHelperSQL.ExecuteSql(builder.ToString(), oleDbParameters);
+            parameterArray[0].Value = this.RemainingTimes;
+            parameterArray[1].Value = this.id;
+            DbHelperSQL.ExecuteSql(builder.ToString(), parameterArray);
         }
 
         public void AddTimes(int times, string cardNo, string courseName)
@@ -194,11 +190,10 @@ namespace School.BLL
             builder.Append("cs=cs+@cs");
             builder.Append(" where hykh=@hykh and kcmc=@kcmc ");
             OleDbParameter[] parameterArray = new OleDbParameter[] { new OleDbParameter("@cs", OleDbType.Integer, 4), new OleDbParameter("@hykh", OleDbType.VarChar, 50), new OleDbParameter("@kcmc", OleDbType.VarChar, 50) };
-            OleDbParameter[] oleDbParameters = parameterArray;
-            oleDbParameters[0].Value = times;
-            oleDbParameters[1].Value = cardNo;
-            oleDbParameters[2].Value = courseName;
-            DbHelperSQL.ExecuteSql(builder.ToString(), oleDbParameters);
+            parameterArray[0].Value = times;
+            parameterArray[1].Value = cardNo;
+            parameterArray[2].Value = courseName;
+            DbHelperSQL.ExecuteSql(builder.ToString(), parameterArray);
         }
 
         public void Update()
@@ -231,20 +226,19 @@ namespace School.BLL
             parameterArray[9] = new OleDbParameter("@xf", OleDbType.Decimal);
             parameterArray[10] = new OleDbParameter("@bz", OleDbType.VarChar, 250);
             parameterArray[11] = new OleDbParameter("@cs", OleDbType.Integer, 4);
-            OleDbParameter[] oleDbParameters = parameterArray;
-            oleDbParameters[0].Value = this.id;
-            oleDbParameters[1].Value = this.EndTime;
-            oleDbParameters[2].Value = this.RegistrationTime;
-            oleDbParameters[3].Value = this.CourseTimes;
-            oleDbParameters[4].Value = this.MemberCardNo;
-            oleDbParameters[5].Value = this.CourseId;
-            oleDbParameters[6].Value = this.CourseName;
-            oleDbParameters[7].Value = this.Hours;
-            oleDbParameters[8].Value = this.StartTime;
-            oleDbParameters[9].Value = this.Credits;
-            oleDbParameters[10].Value = this.Remark;
-            oleDbParameters[11].Value = this.RemainingTimes;
-            DbHelperSQL.ExecuteSql(builder.ToString(), oleDbParameters);
+            parameterArray[0].Value = this.id;
+            parameterArray[1].Value = this.EndTime;
+            parameterArray[2].Value = this.RegistrationTime;
+            parameterArray[3].Value = this.CourseTimes;
+            parameterArray[4].Value = this.MemberCardNo;
+            parameterArray[5].Value = this.CourseId;
+            parameterArray[6].Value = this.CourseName;
+            parameterArray[7].Value = this.Hours;
+            parameterArray[8].Value = this.StartTime;
+            parameterArray[9].Value = this.Credits;
+            parameterArray[10].Value = this.Remark;
+            parameterArray[11].Value = this.RemainingTimes;
+            DbHelperSQL.ExecuteSql(builder.ToString(), parameterArray);
         }
 
         public void ChangeCardNo(string oldCardNo, string newCardNo)
@@ -254,10 +248,9 @@ namespace School.BLL
             builder.Append("hykh=@xkh");
             builder.Append(" where hykh=@ykh ");
             OleDbParameter[] parameterArray = new OleDbParameter[] { new OleDbParameter("@xkh", OleDbType.VarChar, 50), new OleDbParameter("@ykh", OleDbType.VarChar, 50) };
-            OleDbParameter[] oleDbParameters = parameterArray;
-            oleDbParameters[0].Value = newCardNo;
-            oleDbParameters[1].Value = oldCardNo;
-            DbHelperSQL.ExecuteSql(builder.ToString(), oleDbParameters);
+            parameterArray[0].Value = newCardNo;
+            parameterArray[1].Value = oldCardNo;
+            DbHelperSQL.ExecuteSql(builder.ToString(), parameterArray);
         }
 
         public string RegistrationTime

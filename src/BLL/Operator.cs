@@ -29,12 +29,11 @@ namespace School.BLL
             builder.Append(" values (");
             builder.Append("@id,@mc,@zw,@mm)");
             OleDbParameter[] parameterArray = new OleDbParameter[] { new OleDbParameter("@id", OleDbType.VarChar, 20), new OleDbParameter("@mc", OleDbType.VarChar, 50), new OleDbParameter("@zw", OleDbType.VarChar, 50), new OleDbParameter("@mm", OleDbType.VarChar, 50) };
-            OleDbParameter[] oleDbParameters = parameterArray;
-            oleDbParameters[0].Value = this.id;
-            oleDbParameters[1].Value = this.Name;
-            oleDbParameters[2].Value = this.Position;
-            oleDbParameters[3].Value = this.Password;
-            DbHelperSQL.ExecuteSql(builder.ToString(), oleDbParameters);
+            parameterArray[0].Value = this.id;
+            parameterArray[1].Value = this.Name;
+            parameterArray[2].Value = this.Position;
+            parameterArray[3].Value = this.Password;
+            DbHelperSQL.ExecuteSql(builder.ToString(), parameterArray);
         }
 
         public void Delete(string id)
@@ -87,12 +86,11 @@ namespace School.BLL
             builder.Append("mm=@mm");
             builder.Append(" where id=@id ");
             OleDbParameter[] parameterArray = new OleDbParameter[] { new OleDbParameter("@id", OleDbType.VarChar, 20), new OleDbParameter("@mc", OleDbType.VarChar, 50), new OleDbParameter("@zw", OleDbType.VarChar, 50), new OleDbParameter("@mm", OleDbType.VarChar, 50) };
-            OleDbParameter[] oleDbParameters = parameterArray;
-            oleDbParameters[0].Value = this.id;
-            oleDbParameters[1].Value = this.Name;
-            oleDbParameters[2].Value = this.Position;
-            oleDbParameters[3].Value = this.Password;
-            DbHelperSQL.ExecuteSql(builder.ToString(), oleDbParameters);
+            parameterArray[0].Value = this.id;
+            parameterArray[1].Value = this.Name;
+            parameterArray[2].Value = this.Position;
+            parameterArray[3].Value = this.Password;
+            DbHelperSQL.ExecuteSql(builder.ToString(), parameterArray);
         }
 
         public string id
