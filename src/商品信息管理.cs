@@ -310,8 +310,7 @@ namespace School
 
         private void button1_Click(object sender, EventArgs e)
         {
-            商品单位 yef = new 商品单位();
-            yef.ShowDialog();
+            new 商品单位().ShowDialog();
             this.Load_dw();
         }
 
@@ -325,69 +324,58 @@ namespace School
                 }
                 else
                 {
-                    string str3;
-                    string str2 = "";
+                    string strErr = "";
                     if (this.txtCpxm_bm.Text == "")
                     {
-                        str2 = str2 + "商品编码不能为空！\r\n";
+                        strErr = strErr + "商品编码不能为空！\r\n";
                     }
                     if (this.txtCpxm_mc.Text == "")
                     {
-                        str2 = str2 + "商品名称不能为空！\r\n";
+                        strErr = strErr + "商品名称不能为空！\r\n";
                     }
                     if (this.txtCpxm_dw.Text == "")
                     {
-                        str2 = str2 + "单位不能为空！\r\n";
+                        strErr = strErr + "单位不能为空！\r\n";
                     }
                     if (!PageValidate.IsDecimal(this.txtCpxm_ysdj.Text) && !PageValidate.IsNumber(this.txtCpxm_ysdj.Text))
                     {
-                        str2 = str2 + "商品售价不是数字！\r\n";
+                        strErr = strErr + "商品售价不是数字！\r\n";
                     }
                     if (!PageValidate.IsDecimal(this.txtCpxm_cbdj.Text) && !PageValidate.IsNumber(this.txtCpxm_cbdj.Text))
                     {
-                        str2 = str2 + "成本单价不是数字！\r\n";
+                        strErr = strErr + "成本单价不是数字！\r\n";
                     }
                     if (!PageValidate.IsDecimal(this.txtCpxm_zdzk.Text) && !PageValidate.IsNumber(this.txtCpxm_zdzk.Text))
                     {
-                        str2 = str2 + "最低折扣不是数字！";
+                        strErr = strErr + "最低折扣不是数字！";
                     }
                     if (this.txtCpxm_lxbm.Text == "")
                     {
-                        str2 = str2 + "类型不能为空！\r\n";
+                        strErr = strErr + "类型不能为空！\r\n";
                     }
                     if (!PageValidate.IsDecimal(this.textBox2.Text) && !PageValidate.IsNumber(this.textBox2.Text))
                     {
-                        str2 = str2 + "扣除积分必须是数字！例如 1.0";
+                        strErr = strErr + "扣除积分必须是数字！例如 1.0";
                     }
-                    if (str2 != "")
+                    if (strErr != "")
                     {
-                        MessageBox.Show(this, str2);
+                        MessageBox.Show(this, strErr);
                     }
                     else
                     {
-                        string str = this.txtCpxm_bm.Text;
-                        string cpxm_kybm = this.txtCpxm_kybm.Text;
-                        string text2 = this.txtCpxm_mc.Text;
-                        string cpxm_dw = this.txtCpxm_dw.Text;
-                        decimal cPxm_sl = decimal.Parse(this.txtCpxm_sl.Text);
-                        decimal cpxm_ysdj = decimal.Parse(this.txtCpxm_ysdj.Text);
-                        decimal cpxm_cbdj = decimal.Parse(this.txtCpxm_cbdj.Text);
-                        decimal cpxm_zdzk = decimal.Parse(this.txtCpxm_zdzk.Text);
-                        string str8 = this.txtCpxm_lxbm.Text;
-                        str3 = this.txtCpxm_kybm.Text;
-                        this.bll_cpxm.Code = str;
+                        this.bll_cpxm.Code = this.txtCpxm_bm.Text;
                         this.bll_cpxm.WarehouseCode = "CK000";
                         this.bll_cpxm.GroupCode = "fd000";
                         this.bll_cpxm.ShortCode = "0.0";
-                        this.bll_cpxm.Quantity = cPxm_sl;
-                        this.bll_cpxm.CategoryName = cpxm_kybm;
-                        this.bll_cpxm.Name = text2;
-                        this.bll_cpxm.Unit = cpxm_dw;
-                        this.bll_cpxm.ListPrice = cpxm_ysdj;
-                        this.bll_cpxm.CostPrice = cpxm_cbdj;
-                        this.bll_cpxm.MinDiscount = cpxm_zdzk;
-                        this.bll_cpxm.CategoryCode = str3;
-                        this.bll_cpxm.TypeCode = str8;
+                        this.bll_cpxm.Quantity = decimal.Parse(this.txtCpxm_sl.Text);
+                        this.bll_cpxm.CategoryName = this.txtCpxm_kybm.Text;
+                        this.bll_cpxm.Name = this.txtCpxm_mc.Text;
+                        this.bll_cpxm.Unit = this.txtCpxm_dw.Text;
+                        this.bll_cpxm.ListPrice = decimal.Parse(this.txtCpxm_ysdj.Text);
+                        this.bll_cpxm.CostPrice = decimal.Parse(this.txtCpxm_cbdj.Text);
+                        this.bll_cpxm.MinDiscount = decimal.Parse(this.txtCpxm_zdzk.Text);
+                        this.bll_cpxm.CategoryCode = this.txtCpxm_kybm.Text;
+                        this.bll_cpxm.TypeCode = this.txtCpxm_lxbm.Text;
                         this.bll_cpxm.Cpxm_calc = this.checkBox1.Checked;
                         this.bll_cpxm.IsGift = this.checkBox2.Checked;
                         this.bll_cpxm.GiftPoints = decimal.Parse(this.textBox1.Text);
@@ -470,11 +458,11 @@ namespace School
             using (StreamReader reader = new StreamReader(this.Path, Encoding.UTF8))
             {
                 this.txtCpxm_dw.Items.Clear();
-                string text2 = reader.ReadLine();
-                while (text2 != null)
+                string line = reader.ReadLine();
+                while (line != null)
                 {
-                    this.txtCpxm_dw.Items.Add(text2);
-                    text2 = reader.ReadLine();
+                    this.txtCpxm_dw.Items.Add(line);
+                    line = reader.ReadLine();
                 }
                 if ((this.txtCpxm_dw.Items.Count > 0) && this.txtCpxm_bm.Enabled)
                 {
