@@ -61,7 +61,7 @@ namespace School.BLL
         /// <summary>
         /// 课时
         /// </summary>
-        public int Level
+        public int CourseTimes
         {
             set{ _cs=value;}
             get{return _cs;}
@@ -69,7 +69,7 @@ namespace School.BLL
         /// <summary>
         /// 记时
         /// </summary>
-        public bool RequiresLab
+        public bool RequiresTiming
         {
             set{ _xysj=value;}
             get{return _xysj;}
@@ -77,7 +77,7 @@ namespace School.BLL
         /// <summary>
         /// 结束时间
         /// </summary>
-        public string Teacher
+        public string EndTime
         {
             set{ _jssj=value;}
             get{return _jssj;}
@@ -93,7 +93,7 @@ namespace School.BLL
         /// <summary>
         /// 开课时间
         /// </summary>
-        public string Schedule
+        public string StartTime
         {
             set{ _kksj=value;}
             get{return _kksj;}
@@ -137,25 +137,25 @@ namespace School.BLL
                 this.CourseName = dt.Tables[0].Rows[0]["mc"].ToString();
                 if (dt.Tables[0].Rows[0]["cs"].ToString() != "")
                 {
-                    this.Level = int.Parse(dt.Tables[0].Rows[0]["cs"].ToString());
+                    this.CourseTimes = int.Parse(dt.Tables[0].Rows[0]["cs"].ToString());
                 }
                 if (dt.Tables[0].Rows[0]["xysj"].ToString() != "")
                 {
                     if ((dt.Tables[0].Rows[0]["xysj"].ToString() == "1") || (dt.Tables[0].Rows[0]["xysj"].ToString().ToLower() == "true"))
                     {
-                        this.RequiresLab = true;
+                        this.RequiresTiming = true;
                     }
                     else
                     {
-                        this.RequiresLab = false;
+                        this.RequiresTiming = false;
                     }
                 }
-                this.Teacher = dt.Tables[0].Rows[0]["jssj"].ToString();
+                this.EndTime = dt.Tables[0].Rows[0]["jssj"].ToString();
                 if (dt.Tables[0].Rows[0]["xf"].ToString() != "")
                 {
                     this.Credits = decimal.Parse(dt.Tables[0].Rows[0]["xf"].ToString());
                 }
-                this.Schedule = dt.Tables[0].Rows[0]["kksj"].ToString();
+                this.StartTime = dt.Tables[0].Rows[0]["kksj"].ToString();
                 if (dt.Tables[0].Rows[0]["ks"].ToString() != "")
                 {
                     this.Hours = int.Parse(dt.Tables[0].Rows[0]["ks"].ToString());
@@ -187,11 +187,11 @@ namespace School.BLL
             parameters[0].Value = Id;
             parameters[1].Value = Remark;
             parameters[2].Value = CourseName;
-            parameters[3].Value = Level;
-            parameters[4].Value = RequiresLab;
-            parameters[5].Value = Teacher;
+            parameters[3].Value = CourseTimes;
+            parameters[4].Value = RequiresTiming;
+            parameters[5].Value = EndTime;
             parameters[6].Value = Credits;
-            parameters[7].Value = Schedule;
+            parameters[7].Value = StartTime;
             parameters[8].Value = Hours;
             parameters[9].Value = Status;
 
@@ -229,11 +229,11 @@ namespace School.BLL
             parameters[0].Value = Id;
             parameters[1].Value = Remark;
             parameters[2].Value = CourseName;
-            parameters[3].Value = Level;
-            parameters[4].Value = RequiresLab;
-            parameters[5].Value = Teacher;
+            parameters[3].Value = CourseTimes;
+            parameters[4].Value = RequiresTiming;
+            parameters[5].Value = EndTime;
             parameters[6].Value = Credits;
-            parameters[7].Value = Schedule;
+            parameters[7].Value = StartTime;
             parameters[8].Value = Hours;
             parameters[9].Value = Status;
 

@@ -128,16 +128,16 @@ namespace School.Tests
         {
             TestDb.New();
             CourseInfo c = new CourseInfo();
-            c.Id = "K1"; c.Remark = "基础"; c.CourseName = "钢琴"; c.Level = 20; c.RequiresLab = true;
-            c.Teacher = "2026-12-31"; c.Credits = 2.5m; c.Schedule = "2026-01-01"; c.Hours = 40; c.Status = "开课";
+            c.Id = "K1"; c.Remark = "基础"; c.CourseName = "钢琴"; c.CourseTimes = 20; c.RequiresTiming = true;
+            c.EndTime = "2026-12-31"; c.Credits = 2.5m; c.StartTime = "2026-01-01"; c.Hours = 40; c.Status = "开课";
             c.Add();
             CourseInfo other = new CourseInfo(); other.Id = "K2"; other.CourseName = "吉他"; other.Add();
             CourseInfo back = new CourseInfo("K1");
             TestDb.SameProperties(c, back);
-            c.CourseName = "钢琴提高"; c.RequiresLab = false; c.Level = 30;
+            c.CourseName = "钢琴提高"; c.RequiresTiming = false; c.CourseTimes = 30;
             c.Update();
             back = new CourseInfo("K1");
-            Assert.Equal(new object[] { "钢琴提高", false, 30, "吉他" }, new object[] { back.CourseName, back.RequiresLab, back.Level, new CourseInfo("K2").CourseName });
+            Assert.Equal(new object[] { "钢琴提高", false, 30, "吉他" }, new object[] { back.CourseName, back.RequiresTiming, back.CourseTimes, new CourseInfo("K2").CourseName });
             Assert.Equal("K2", new CourseInfo().GetList("mc='吉他'").Tables[0].Rows.Cast<DataRow>().Single()["id"]);
             c.Delete("K1");
             Assert.Equal(new[] { "K2" }, new CourseInfo().GetList("").Tables[0].Rows.Cast<DataRow>().Select(r => r["id"]));
@@ -148,7 +148,7 @@ namespace School.Tests
         {
             TestDb.New();
             Member("A5", "甲");
-            CourseInfo k = new CourseInfo(); k.Id = "K5"; k.CourseName = "钢琴"; k.Level = 24; k.Add();
+            CourseInfo k = new CourseInfo(); k.Id = "K5"; k.CourseName = "钢琴"; k.CourseTimes = 24; k.Add();
             MemberCourse c = new MemberCourse();
             c.id = "H1"; c.EndTime = "2026-12-31"; c.RegistrationTime = "2026-01-01"; c.CourseTimes = 24; c.MemberCardNo = "A5";
             c.CourseId = "K5"; c.CourseName = "钢琴"; c.Hours = 2; c.StartTime = "2026-02-01"; c.Credits = 1.5m; c.Remark = "r"; c.RemainingTimes = 10;
