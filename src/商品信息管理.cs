@@ -293,7 +293,7 @@ namespace School
             this.InitializeComponent();
             this.bll_cpxm.GetModel(Cpxm_bm);
             this.txtCpxm_bm.Text = Cpxm_bm;
-            this.txtCpxm_kybm.Text = this.bll_cpxm.CategoryName;
+            this.txtCpxm_kybm.Text = this.bll_cpxm.SpecName;
             this.txtCpxm_mc.Text = this.bll_cpxm.Name;
             this.txtCpxm_dw.Text = this.bll_cpxm.Unit;
             this.txtCpxm_ysdj.Text = Convert.ToString(this.bll_cpxm.ListPrice);
@@ -301,9 +301,9 @@ namespace School
             this.txtCpxm_zdzk.Text = Convert.ToString(this.bll_cpxm.MinDiscount);
             this.txtCpxm_lxbm.Text = this.bll_cpxm.TypeCode;
             this.textBox1.Text = Convert.ToString(this.bll_cpxm.GiftPoints);
-            this.textBox2.Text = Convert.ToString(this.bll_cpxm.StockPoints);
+            this.textBox2.Text = Convert.ToString(this.bll_cpxm.DeductedPoints);
             this.txtCpxm_sl.Text = Convert.ToString(this.bll_cpxm.Quantity);
-            this.checkBox2.Checked = this.bll_cpxm.IsGift;
+            this.checkBox2.Checked = this.bll_cpxm.GivesPoints;
             this.checkBox3.Checked = this.bll_cpxm.Cpxm_orkc;
             this.checkBox1.Checked = this.bll_cpxm.Cpxm_calc;
         }
@@ -365,21 +365,21 @@ namespace School
                     {
                         this.bll_cpxm.Code = this.txtCpxm_bm.Text;
                         this.bll_cpxm.WarehouseCode = "CK000";
-                        this.bll_cpxm.GroupCode = "fd000";
+                        this.bll_cpxm.BranchCode = "fd000";
                         this.bll_cpxm.ShortCode = "0.0";
                         this.bll_cpxm.Quantity = decimal.Parse(this.txtCpxm_sl.Text);
-                        this.bll_cpxm.CategoryName = this.txtCpxm_kybm.Text;
+                        this.bll_cpxm.SpecName = this.txtCpxm_kybm.Text;
                         this.bll_cpxm.Name = this.txtCpxm_mc.Text;
                         this.bll_cpxm.Unit = this.txtCpxm_dw.Text;
                         this.bll_cpxm.ListPrice = decimal.Parse(this.txtCpxm_ysdj.Text);
                         this.bll_cpxm.CostPrice = decimal.Parse(this.txtCpxm_cbdj.Text);
                         this.bll_cpxm.MinDiscount = decimal.Parse(this.txtCpxm_zdzk.Text);
-                        this.bll_cpxm.CategoryCode = this.txtCpxm_kybm.Text;
+                        this.bll_cpxm.SpecCode = this.txtCpxm_kybm.Text;
                         this.bll_cpxm.TypeCode = this.txtCpxm_lxbm.Text;
                         this.bll_cpxm.Cpxm_calc = this.checkBox1.Checked;
-                        this.bll_cpxm.IsGift = this.checkBox2.Checked;
+                        this.bll_cpxm.GivesPoints = this.checkBox2.Checked;
                         this.bll_cpxm.GiftPoints = decimal.Parse(this.textBox1.Text);
-                        this.bll_cpxm.StockPoints = decimal.Parse(this.textBox2.Text);
+                        this.bll_cpxm.DeductedPoints = decimal.Parse(this.textBox2.Text);
                         this.bll_cpxm.Cpxm_orkc = this.checkBox3.Checked;
                         if (this.txtCpxm_bm.Enabled)
                         {

@@ -44,7 +44,7 @@ namespace School.BLL
             set { _cpxm_ckbm = value; }
             get { return _cpxm_ckbm; }
         }
-        public string GroupCode
+        public string BranchCode
         {
             set { _cpxm_fdbh = value; }
             get { return _cpxm_fdbh; }
@@ -54,17 +54,17 @@ namespace School.BLL
             set { _cpxm_calc = value; }
             get { return _cpxm_calc; }
         }
-        public string CategoryCode
+        public string SpecCode
         {
             set { _cpxm_kybm = value; }
             get { return _cpxm_kybm; }
         }
-        public string CategoryName
+        public string SpecName
         {
             set { _cpxm_kymc = value; }
             get { return _cpxm_kymc; }
         }
-        public bool IsGift
+        public bool GivesPoints
         {
             set { _cpxm_orzs = value; }
             get { return _cpxm_orzs; }
@@ -79,7 +79,7 @@ namespace School.BLL
             set { _cpxm_orkc = value; }
             get { return _cpxm_orkc; }
         }
-        public decimal StockPoints
+        public decimal DeductedPoints
         {
             set { _cpxm_kcjf = value; }
             get { return _cpxm_kcjf; }
@@ -169,14 +169,14 @@ namespace School.BLL
 					new OleDbParameter("@Cpxm_lxbm", OleDbType.VarChar,50)};
 			parameters[0].Value = Code;
 			parameters[1].Value = WarehouseCode;
-			parameters[2].Value = GroupCode;
+			parameters[2].Value = BranchCode;
 			parameters[3].Value = Cpxm_calc;
-			parameters[4].Value = CategoryCode;
-			parameters[5].Value = CategoryName;
-			parameters[6].Value = IsGift;
+			parameters[4].Value = SpecCode;
+			parameters[5].Value = SpecName;
+			parameters[6].Value = GivesPoints;
 			parameters[7].Value = GiftPoints;
 			parameters[8].Value = Cpxm_orkc;
-			parameters[9].Value = StockPoints;
+			parameters[9].Value = DeductedPoints;
 			parameters[10].Value = IsBundle;
 			parameters[11].Value = Name;
 			parameters[12].Value = BundlePrice;
@@ -241,14 +241,14 @@ namespace School.BLL
 					new OleDbParameter("@Cpxm_lxbm", OleDbType.VarChar,50)};
 			parameters[0].Value = Code;
 			parameters[1].Value = WarehouseCode;
-			parameters[2].Value = GroupCode;
+			parameters[2].Value = BranchCode;
 			parameters[3].Value = Cpxm_calc;
-			parameters[4].Value = CategoryCode;
-			parameters[5].Value = CategoryName;
-			parameters[6].Value = IsGift;
+			parameters[4].Value = SpecCode;
+			parameters[5].Value = SpecName;
+			parameters[6].Value = GivesPoints;
 			parameters[7].Value = GiftPoints;
 			parameters[8].Value = Cpxm_orkc;
-			parameters[9].Value = StockPoints;
+			parameters[9].Value = DeductedPoints;
 			parameters[10].Value = IsBundle;
 			parameters[11].Value = Name;
 			parameters[12].Value = BundlePrice;
@@ -317,7 +317,7 @@ namespace School.BLL
 			{
 				Code=ds.Tables[0].Rows[0]["Cpxm_bm"].ToString();
 				WarehouseCode=ds.Tables[0].Rows[0]["Cpxm_ckbm"].ToString();
-				GroupCode=ds.Tables[0].Rows[0]["Cpxm_fdbh"].ToString();
+				BranchCode=ds.Tables[0].Rows[0]["Cpxm_fdbh"].ToString();
 				if(ds.Tables[0].Rows[0]["Cpxm_calc"].ToString()!="")
 				{
 					if((ds.Tables[0].Rows[0]["Cpxm_calc"].ToString()=="1")||(ds.Tables[0].Rows[0]["Cpxm_calc"].ToString().ToLower()=="true"))
@@ -329,17 +329,17 @@ namespace School.BLL
 						Cpxm_calc=false;
 					}
 				}
-				CategoryCode=ds.Tables[0].Rows[0]["Cpxm_kybm"].ToString();
-				CategoryName=ds.Tables[0].Rows[0]["Cpxm_kymc"].ToString();
+				SpecCode=ds.Tables[0].Rows[0]["Cpxm_kybm"].ToString();
+				SpecName=ds.Tables[0].Rows[0]["Cpxm_kymc"].ToString();
 				if(ds.Tables[0].Rows[0]["Cpxm_orzs"].ToString()!="")
 				{
 					if((ds.Tables[0].Rows[0]["Cpxm_orzs"].ToString()=="1")||(ds.Tables[0].Rows[0]["Cpxm_orzs"].ToString().ToLower()=="true"))
 					{
-						IsGift=true;
+						GivesPoints=true;
 					}
 					else
 					{
-						IsGift=false;
+						GivesPoints=false;
 					}
 				}
 				if(ds.Tables[0].Rows[0]["Cpxm_zsjf"].ToString()!="")
@@ -359,7 +359,7 @@ namespace School.BLL
 				}
 				if(ds.Tables[0].Rows[0]["Cpxm_kcjf"].ToString()!="")
 				{
-					StockPoints=decimal.Parse(ds.Tables[0].Rows[0]["Cpxm_kcjf"].ToString());
+					DeductedPoints=decimal.Parse(ds.Tables[0].Rows[0]["Cpxm_kcjf"].ToString());
 				}
 				if(ds.Tables[0].Rows[0]["Cpxm_tc"].ToString()!="")
 				{

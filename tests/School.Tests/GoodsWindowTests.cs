@@ -29,8 +29,8 @@ namespace School.Tests
             {
                 ProductItem item = new ProductItem();
                 item.Code = code; item.Name = "铅笔"; item.Unit = "盒"; item.ListPrice = 3.5m; item.CostPrice = 2m;
-                item.MinDiscount = 0.9m; item.TypeCode = "文具"; item.CategoryName = "HB"; item.Quantity = 7m;
-                item.StockPoints = 5m; item.Cpxm_calc = true; item.Cpxm_orkc = true;
+                item.MinDiscount = 0.9m; item.TypeCode = "文具"; item.SpecName = "HB"; item.Quantity = 7m;
+                item.DeductedPoints = 5m; item.Cpxm_calc = true; item.Cpxm_orkc = true;
                 item.Add();
             }
             商品信息管理 form = code == null ? new 商品信息管理() : new 商品信息管理(code);
@@ -76,7 +76,7 @@ namespace School.Tests
             ProductItem item = new ProductItem();
             item.GetModel("SP01");
             Assert.Equal(new object[] { "可乐", (string)units.Items[3], "饮料", 3.5m, 2m, 0.9m, "330ml", true, 24m, true, 1.5m, "CK000", "fd000", "0.0", false, 0m },
-                new object[] { item.Name, item.Unit, item.TypeCode, item.ListPrice, item.CostPrice, item.MinDiscount, item.CategoryName, item.Cpxm_calc, item.Quantity, item.Cpxm_orkc, item.StockPoints, item.WarehouseCode, item.GroupCode, item.ShortCode, item.IsGift, item.GiftPoints });
+                new object[] { item.Name, item.Unit, item.TypeCode, item.ListPrice, item.CostPrice, item.MinDiscount, item.SpecName, item.Cpxm_calc, item.Quantity, item.Cpxm_orkc, item.DeductedPoints, item.WarehouseCode, item.BranchCode, item.ShortCode, item.GivesPoints, item.GiftPoints });
         }
 
         [Fact]

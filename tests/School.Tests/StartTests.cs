@@ -22,9 +22,9 @@ namespace School.Tests
             }
 
             ProductItem item = new ProductItem();
-            item.Code = "SP001"; item.WarehouseCode = "CK000"; item.GroupCode = "fd000"; item.Cpxm_calc = true;
-            item.CategoryCode = "c1"; item.CategoryName = "500ml"; item.IsGift = true; item.GiftPoints = 1.5m;
-            item.Cpxm_orkc = true; item.StockPoints = 20m; item.IsBundle = true; item.Name = "矿泉水";
+            item.Code = "SP001"; item.WarehouseCode = "CK000"; item.BranchCode = "fd000"; item.Cpxm_calc = true;
+            item.SpecCode = "c1"; item.SpecName = "500ml"; item.GivesPoints = true; item.GiftPoints = 1.5m;
+            item.Cpxm_orkc = true; item.DeductedPoints = 20m; item.IsBundle = true; item.Name = "矿泉水";
             item.BundlePrice = 9.9m; item.ShortCode = "KQS"; item.Unit = "瓶"; item.ListPrice = 2.5m;
             item.CostPrice = 1.2m; item.Quantity = 100m; item.MinDiscount = 0.8m; item.TypeCode = "饮料";
             item.Add();
