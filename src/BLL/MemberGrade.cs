@@ -12,17 +12,17 @@ namespace School.BLL
 		public MemberGrade()
 		{}
 		#region Model
-		private string _memberCode;
+		private string _gradeCode;
 		private string _name;
 		private decimal _discountRatio;
 		private decimal _hydj_rate;
 		private decimal _amount;
 		private int _validCount;
 		private int _validDays;
-		public string MemberCode
+		public string GradeCode
 		{
-			set{ _memberCode=value;}
-			get{return _memberCode;}
+			set{ _gradeCode=value;}
+			get{return _gradeCode;}
 		}
 		public string Name
 		{
@@ -73,7 +73,7 @@ namespace School.BLL
 			{
 				if(ds.Tables[0].Rows[0]["Hydj_bm"]!=null)
 				{
-					this.MemberCode=ds.Tables[0].Rows[0]["Hydj_bm"].ToString();
+					this.GradeCode=ds.Tables[0].Rows[0]["Hydj_bm"].ToString();
 				}
 				if(ds.Tables[0].Rows[0]["Hydj_mc"]!=null)
 				{
@@ -123,7 +123,7 @@ namespace School.BLL
 					new OleDbParameter("@hydj_je", OleDbType.Decimal),
 					new OleDbParameter("@yxcs", OleDbType.Integer,4),
 					new OleDbParameter("@yxts", OleDbType.Integer,4)};
-			parameters[0].Value = MemberCode;
+			parameters[0].Value = GradeCode;
 			parameters[1].Value = Name;
 			parameters[2].Value = DiscountRatio;
 			parameters[3].Value = Hydj_rate;
@@ -156,7 +156,7 @@ namespace School.BLL
 					new OleDbParameter("@hydj_je", OleDbType.Decimal),
 					new OleDbParameter("@yxcs", OleDbType.Integer,4),
 					new OleDbParameter("@yxts", OleDbType.Integer,4)};
-			parameters[0].Value = MemberCode;
+			parameters[0].Value = GradeCode;
 			parameters[1].Value = Name;
 			parameters[2].Value = DiscountRatio;
 			parameters[3].Value = Hydj_rate;
@@ -201,7 +201,7 @@ namespace School.BLL
 			{
 				if(ds.Tables[0].Rows[0]["Hydj_bm"]!=null)
 				{
-					this.MemberCode=ds.Tables[0].Rows[0]["Hydj_bm"].ToString();
+					this.GradeCode=ds.Tables[0].Rows[0]["Hydj_bm"].ToString();
 				}
 				if(ds.Tables[0].Rows[0]["Hydj_mc"]!=null)
 				{

@@ -213,9 +213,9 @@ namespace School.Tests
         {
             TestDb.New();
             MemberGrade g = new MemberGrade();
-            g.MemberCode = "G1"; g.Name = "金卡"; g.DiscountRatio = 0.8m; g.Hydj_rate = 1.5m; g.Amount = 1000m; g.ValidCount = 50; g.ValidDays = 365;
+            g.GradeCode = "G1"; g.Name = "金卡"; g.DiscountRatio = 0.8m; g.Hydj_rate = 1.5m; g.Amount = 1000m; g.ValidCount = 50; g.ValidDays = 365;
             g.Add();
-            MemberGrade other = new MemberGrade(); other.MemberCode = "G2"; other.Name = "银卡"; other.Add();
+            MemberGrade other = new MemberGrade(); other.GradeCode = "G2"; other.Name = "银卡"; other.Add();
             MemberGrade back = new MemberGrade("G1");
             MemberGrade model = new MemberGrade();
             model.GetModel("G1");
