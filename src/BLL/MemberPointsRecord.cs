@@ -10,7 +10,7 @@ namespace School.BLL
 	public class MemberPointsRecord
 	{
         private string _id;
-        private decimal _withdrawAmount;
+        private decimal _arrearsAmount;
         private DateTime _recordDate;
         private string _operator;
         private string _remark;
@@ -30,10 +30,10 @@ namespace School.BLL
             set { _id = value; }
             get { return _id; }
         }
-        public decimal WithdrawAmount
+        public decimal ArrearsAmount
         {
-            set { _withdrawAmount = value; }
-            get { return _withdrawAmount; }
+            set { _arrearsAmount = value; }
+            get { return _arrearsAmount; }
         }
         public DateTime RecordDate
         {
@@ -112,7 +112,7 @@ namespace School.BLL
                 this.Id = ds.Tables[0].Rows[0]["id"].ToString();
                 if (ds.Tables[0].Rows[0]["qkje"].ToString() != "")
                 {
-                    WithdrawAmount = decimal.Parse(ds.Tables[0].Rows[0]["qkje"].ToString());
+                    ArrearsAmount = decimal.Parse(ds.Tables[0].Rows[0]["qkje"].ToString());
                 }
                 if (ds.Tables[0].Rows[0]["rq"].ToString() != "")
                 {
@@ -173,7 +173,7 @@ namespace School.BLL
 					new OleDbParameter("@yhje", OleDbType.Decimal),
 					new OleDbParameter("@sxf", OleDbType.Decimal)};
             parameters[0].Value = Id;
-            parameters[1].Value = WithdrawAmount;
+            parameters[1].Value = ArrearsAmount;
             parameters[2].Value = RecordDate;
             parameters[3].Value = this.Operator;
             parameters[4].Value = Remark;
@@ -238,7 +238,7 @@ namespace School.BLL
 					new OleDbParameter("@yhje", OleDbType.Decimal),
 					new OleDbParameter("@sxf", OleDbType.Decimal)};
             parameters[0].Value = Id;
-            parameters[1].Value = WithdrawAmount;
+            parameters[1].Value = ArrearsAmount;
             parameters[2].Value = RecordDate;
             parameters[3].Value = this.Operator;
             parameters[4].Value = Remark;

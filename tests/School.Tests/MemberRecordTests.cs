@@ -237,7 +237,7 @@ namespace School.Tests
             foreach (string card in new[] { "A8", "B8" })
             {
                 r = new MemberPointsRecord();
-                r.Id = "P" + card; r.WithdrawAmount = 10m; r.RecordDate = Day; r.Operator = "王"; r.Remark = "学费"; r.MemberCardNo = card;
+                r.Id = "P" + card; r.ArrearsAmount = 10m; r.RecordDate = Day; r.Operator = "王"; r.Remark = "学费"; r.MemberCardNo = card;
                 r.TotalAmount = 100m; r.PaidAmount = 90m; r.PaymentMethod = "现金"; r.Subtotal = 80m; r.DiscountFee = 5m; r.DiscountAmount = 4m; r.ServiceFee = 1m;
                 r.Add();
                 first = first ?? r;
